@@ -1,0 +1,18 @@
+namespace CustomControl
+{
+    /// <summary>
+    /// Specifies the arrow type.
+    /// </summary>
+    public enum ArrowType
+    {
+        /// <summary>
+        /// Triangle.
+        /// </summary>
+        Triangle,
+
+        /// <summary>
+        /// Chevron.
+        /// </summary>
+        Chevron
+    }
+}

@@ -1,0 +1,14 @@
+namespace CustomControl
+{
+    /// <summary>
+    /// Modes for how many images an element uses.
+    /// </summary>
+    public enum ImageMode
+    {
+        Single,
+
+        Couple,
+
+        Multiple
+    }
+}
