@@ -41,9 +41,8 @@ namespace CUSB_V605H
                         if (m_objInstance == null)
                         {
                             m_objInstance = new Controllayer();
-                            // Initialize runs inside the lock, so a COM creation failure here
-                            // throws out of the getter and leaves m_objInstance set but with
-                            // capDevice possibly null.
+                            // Initialize runs inside the lock; where no COM class is found it
+                            // falls back to the simulated device, so capDevice is set.
                             m_objInstance.Initialize();
                         }
                     }
@@ -70,10 +69,18 @@ namespace CUSB_V605H
         /// </summary>
         public void Initialize()
         {
-            // Creates the registered COM capture device by its class id; throws if the class is
-            // not registered.
+            // Creates the registered COM capture device by its class id; where the class is not
+            // found (no driver, or no COM at all), the simulated device stands in.
             Type t = Marshal.GetTypeFromCLSID(new Guid("316FBEAF-1CAC-4718-AD6D-D7CD4C79466F"));
-            capDevice = (CaptureManagerLib.CaptureDevice)Activator.CreateInstance(t);
+            try
+            {
+                capDevice = (CaptureManagerLib.CaptureDevice)Activator.CreateInstance(t);
+            }
+            catch (Exception ex)
+            {
+                Utility.PrintLog.Log("Exception:{0}", ex);
+                capDevice = new FAKE_CUSB_V605H.CaptureDevice();
+            }
             capDevice.Initialize();
         }
 

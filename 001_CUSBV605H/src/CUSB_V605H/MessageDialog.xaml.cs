@@ -62,11 +62,13 @@ namespace CUSB_V605H
 
         void Initialize()
         {
-            this.DataContext = m_vmMessage;    // data binding
             // Each dialog gets its own RoutedCommand, so only this window's binding handles button
             // presses inside it.
             m_vmMessage.ButtonCommand = new RoutedCommand();
             this.CommandBindings.Add(new CommandBinding(m_vmMessage.ButtonCommand, OnButtonCommand));
+            // Set after ButtonCommand, which raises no change notification, so the buttons'
+            // bindings read the command.
+            this.DataContext = m_vmMessage;    // data binding
         }
 
         // Tit1e bar ////////////////////////////////

@@ -7,10 +7,10 @@ namespace FAKE_CUSB_V605H
     /// Simulated device with the same method shapes as the COM capture device, holding every
     /// setting in fields so the UI can run without hardware.
     /// </summary>
-    public class CaptureDevice
+    public class CaptureDevice : CaptureManagerLib.CaptureDevice
     {
         //Audio
-        ColorSettings colorSettings = new ColorSettings { nMin = 0, nMax = 255, nDefault = 128 };
+        CaptureManagerLib.ColorSettings colorSettings = new CaptureManagerLib.ColorSettings { nMin = 0, nMax = 255, nDefault = 128 };
         /// <summary>
         /// Output and input volume both start at 50 until a setter changes them.
         /// </summary>
@@ -62,31 +62,31 @@ namespace FAKE_CUSB_V605H
         /// <summary>
         /// No-op: device selection has no effect in the simulation.
         /// </summary>
-        public void InitDeviceCtrl(MFDeviceInfo video, MFDeviceInfo audio)
+        public void InitDeviceCtrl(CaptureManagerLib.MFDeviceInfo video, CaptureManagerLib.MFDeviceInfo audio)
         {
         }
         public void UninitDeviceCtrl()
         {
         }
         /// <summary>
-        /// Reports zero devices, so Controllayer.InitControl never sets its initialized flag
-        /// against this class.
+        /// Reports one video and one audio device, so Controllayer.InitControl starts device
+        /// control against this class.
         /// </summary>
         public void GetVideoDeviceCount(out uint value)
         {
-            value = 0;
+            value = 1;
         }
         public void GetAudioDeviceCount(out uint value)
         {
-            value = 0;
+            value = 1;
         }
-        public void GetVideoDevice(uint nIndex, out MFDeviceInfo value)
+        public void GetVideoDevice(uint nIndex, out CaptureManagerLib.MFDeviceInfo value)
         {
-            value = default(MFDeviceInfo);
+            value = default(CaptureManagerLib.MFDeviceInfo);
         }
-        public void GetAudioDevice(uint nIndex, out MFDeviceInfo value)
+        public void GetAudioDevice(uint nIndex, out CaptureManagerLib.MFDeviceInfo value)
         {
-            value = default(MFDeviceInfo);
+            value = default(CaptureManagerLib.MFDeviceInfo);
         }
         public void GetBoardID(out uint value)
         {

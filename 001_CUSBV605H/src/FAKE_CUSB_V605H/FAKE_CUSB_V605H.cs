@@ -2,8 +2,6 @@ using FAKE_CUSB_V605H;
 
 using System.Windows;
 
-using static UtilityLib.ShareMessage;
-
 using CUSB_V605H;
 
 namespace FAKE_CUSB_V605H
