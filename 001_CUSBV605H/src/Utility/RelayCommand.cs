@@ -8,7 +8,15 @@ namespace Utility
     /// </summary>
     public class RelayCommand : ICommand
     {
-        public event EventHandler CanExecuteChanged;
+        /// <summary>
+        /// Never raised: without WPF's CommandManager nothing asks the views to test again, and the
+        /// tests set here do not change.
+        /// </summary>
+        public event EventHandler CanExecuteChanged
+        {
+            add { }
+            remove { }
+        }
 
         /// <summary>
         /// Null means the command can always run.
