@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Threading;
 using Xunit;
 
 namespace CUSB_V605H.Tests
@@ -29,6 +32,62 @@ namespace CUSB_V605H.Tests
             Assert.True(m_vmMain.IsDeviceInitialized);
             Assert.Equal(50, Controllayer.Singleton.GetAudioVolume());
             Assert.Equal(50, m_vmMain.DeviceSettings.AudioVolume);
+        }
+
+        [Fact]
+        public void Refresh_ResumesPolling()
+        {
+            ManualResetEventSlim followed = new ManualResetEventSlim();
+            m_vmMain.DeviceSettings.PropertyChanged += (sender, e) =>
+                {
+                    if (33 == m_vmMain.DeviceSettings.AudioVolume) followed.Set();
+                };
+
+            // The Refresh button's call, on a thread that then runs the ticks posted to it.
+            PostLoop loop = new PostLoop();
+            loop.Post(state =>
+                {
+                    m_vmMain.Refresh();
+                    Controllayer.Singleton.SetAudioVolume(33);
+                }, null);
+            bool bFollowed = followed.Wait(TimeSpan.FromSeconds(10));
+
+            // Later ticks do nothing, and the device gets back its own volume, so this test leaves
+            // the shared device as a new one for the tests after it.
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            loop.Post(state =>
+                {
+                    m_vmMain.PausePolling = true;
+                    Controllayer.Singleton.SetAudioVolume(50);
+                    done.Set();
+                }, null);
+            done.Wait();
+
+            Assert.True(bFollowed);
+        }
+
+        /// <summary>
+        /// Runs posted work in order on one thread of its own, as the window's dispatcher does.
+        /// </summary>
+        private class PostLoop : SynchronizationContext
+        {
+            private readonly BlockingCollection<Action> m_oQueue = new BlockingCollection<Action>();
+
+            public PostLoop()
+            {
+                Thread thread = new Thread(() =>
+                    {
+                        SetSynchronizationContext(this);
+                        foreach (Action action in m_oQueue.GetConsumingEnumerable()) action();
+                    });
+                thread.IsBackground = true;
+                thread.Start();
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                m_oQueue.Add(() => d(state));
+            }
         }
 
         [Theory]

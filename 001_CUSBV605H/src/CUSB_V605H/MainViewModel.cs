@@ -327,8 +327,9 @@ namespace CUSB_V605H
         public void Refresh()
         {
             // Polling is stopped before the control layer is torn down, so no refresh runs against
-            // an uninitialized device.
-            StopBackgroundWorker();
+            // an uninitialized device. The old worker is dropped, since it stays busy until its
+            // completion runs on this thread, and a new one is built for InitDevSettings to start.
+            UninitBackgroundWorker();
 
             Controllayer.Singleton.UninitControl();
             Controllayer.Singleton.Uninitialize();
@@ -337,6 +338,7 @@ namespace CUSB_V605H
             Thread.Sleep(1000);
 
             Controllayer.Singleton.Initialize();
+            InitBackgroudWorker();
             InitDevSettings();
         }
 
