@@ -1,3 +1,4 @@
+using System.Reflection;
 using Xunit;
 
 namespace CUSB_V605H.Tests
@@ -32,6 +33,42 @@ namespace CUSB_V605H.Tests
             // Initializing again shows the volume was never set.
             Assert.True(control.InitControl());
             Assert.Equal(50, control.GetAudioVolume());
+        }
+
+        [Fact]
+        public void InitControl_RefusesACameraAndMicrophoneThatAreNotTheBoard()
+        {
+            Controllayer control = Controllayer.Singleton;
+            FieldInfo field = typeof(Controllayer).GetField("capDevice", BindingFlags.NonPublic | BindingFlags.Instance);
+            object board = field.GetValue(control);
+            control.UninitControl();
+            field.SetValue(control, new OtherDevices());
+            try
+            {
+                Assert.False(control.InitControl());
+                Assert.False(control.IsInitialized);
+            }
+            finally
+            {
+                field.SetValue(control, board);
+                control.InitControl();
+            }
+        }
+
+        /// <summary>
+        /// The simulated board, enumerated under the names of an unrelated camera and microphone.
+        /// </summary>
+        private class OtherDevices : FAKE_CUSB_V605H.CaptureDevice, CaptureManagerLib.CaptureDevice
+        {
+            void CaptureManagerLib.CaptureDevice.GetVideoDevice(uint nIndex, out CaptureManagerLib.MFDeviceInfo value)
+            {
+                value = new CaptureManagerLib.MFDeviceInfo() { bstrFriendlyName = "USB Camera", bstrDisplayName = string.Empty };
+            }
+
+            void CaptureManagerLib.CaptureDevice.GetAudioDevice(uint nIndex, out CaptureManagerLib.MFDeviceInfo value)
+            {
+                value = new CaptureManagerLib.MFDeviceInfo() { bstrFriendlyName = "Microphone", bstrDisplayName = string.Empty };
+            }
         }
     }
 }

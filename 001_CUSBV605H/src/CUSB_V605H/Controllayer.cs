@@ -40,10 +40,13 @@ namespace CUSB_V605H
                     {
                         if (m_objInstance == null)
                         {
-                            m_objInstance = new Controllayer();
-                            // Initialize runs inside the lock; where no COM class is found it
-                            // falls back to the simulated device, so capDevice is set.
-                            m_objInstance.Initialize();
+                            // Published only once Initialize has returned, so no reader sees an
+                            // instance without its device, and a failed Initialize is tried again
+                            // on the next call. Where no COM class is found it falls back to the
+                            // simulated device, so capDevice is set.
+                            Controllayer objInstance = new Controllayer();
+                            objInstance.Initialize();
+                            m_objInstance = objInstance;
                         }
                     }
                 }
@@ -59,7 +62,7 @@ namespace CUSB_V605H
         CaptureManagerLib.CaptureDevice capDevice = null;
 
         /// <summary>
-        /// Set only by InitControl when both a video and an audio device exist; cleared by
+        /// Set only by InitControl when both a video and an audio "BRITERO" device exist; cleared by
         /// UninitControl.
         /// </summary>
         bool m_bInitialized = false;
@@ -161,7 +164,7 @@ namespace CUSB_V605H
             //视频枚举
             uint vcap = 0;
             // Picks the first video device whose friendly name contains "BRITERO"; if none match,
-            // the loop leaves the last enumerated device selected.
+            // the last enumerated device is left in viDevice and the test below refuses it.
             capDevice.GetVideoDeviceCount(out vcap);
 
             //视频输入
@@ -187,7 +190,7 @@ namespace CUSB_V605H
 
             //音频枚举
             uint acap = 0;
-            // Same search for the audio device, with the same last-device fallback.
+            // Same search for the audio device.
             capDevice.GetAudioDeviceCount(out acap);
 
             //音频输入
@@ -211,9 +214,11 @@ namespace CUSB_V605H
             }
 
 
-            // Both a video and an audio device are needed; with either count at zero, device
+            // Both a video and an audio "BRITERO" device are needed; without either, device
             // control is not started and the previous flag value is returned.
-            if (vcap > 0 && acap > 0)
+            if (vcap > 0 && acap > 0
+                && !string.IsNullOrEmpty(viDevice.bstrFriendlyName) && viDevice.bstrFriendlyName.Contains("BRITERO")
+                && !string.IsNullOrEmpty(auDevice.bstrFriendlyName) && auDevice.bstrFriendlyName.Contains("BRITERO"))
             {
                 capDevice.InitDeviceCtrl(viDevice, auDevice);
                 m_bInitialized = true;

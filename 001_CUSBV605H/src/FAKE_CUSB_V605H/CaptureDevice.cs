@@ -69,8 +69,8 @@ namespace FAKE_CUSB_V605H
         {
         }
         /// <summary>
-        /// Reports one video and one audio device, so Controllayer.InitControl starts device
-        /// control against this class.
+        /// Reports one video and one audio device, named as the board, so Controllayer.InitControl
+        /// starts device control against this class.
         /// </summary>
         public void GetVideoDeviceCount(out uint value)
         {
@@ -82,11 +82,11 @@ namespace FAKE_CUSB_V605H
         }
         public void GetVideoDevice(uint nIndex, out CaptureManagerLib.MFDeviceInfo value)
         {
-            value = default(CaptureManagerLib.MFDeviceInfo);
+            value = new CaptureManagerLib.MFDeviceInfo() { bstrFriendlyName = "BRITERO 605 Video", bstrDisplayName = string.Empty };
         }
         public void GetAudioDevice(uint nIndex, out CaptureManagerLib.MFDeviceInfo value)
         {
-            value = default(CaptureManagerLib.MFDeviceInfo);
+            value = new CaptureManagerLib.MFDeviceInfo() { bstrFriendlyName = "BRITERO 605 Audio", bstrDisplayName = string.Empty };
         }
         public void GetBoardID(out uint value)
         {

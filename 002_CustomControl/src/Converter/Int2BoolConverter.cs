@@ -49,15 +49,15 @@ namespace Converter
         }
 
         /// <summary>
-        /// Checking returns the whole parameter as the source value; unchecking leaves the source
-        /// unchanged, so exactly one checked option is written back.
+        /// Checking returns the parameter's first listed number as the source value; unchecking
+        /// leaves the source unchanged, so exactly one checked option is written back.
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             if (value == null || parameter == null)
                 return Binding.DoNothing;
             if ((bool)value)
-                return parameter;
+                return parameter.ToString().Split('|')[0];
             return Binding.DoNothing;
         }
     }
