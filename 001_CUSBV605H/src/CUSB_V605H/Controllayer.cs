@@ -258,7 +258,7 @@ namespace CUSB_V605H
         /// </summary>
         public BOARD_ID GetBoardID()
         {
-            uint value = 255;
+            uint value = (uint)BOARD_ID.UNKNOWN;
             try
             {
                 // Throwing an empty exception just routes the not-initialized case to the shared
@@ -273,7 +273,7 @@ namespace CUSB_V605H
             {
                 Utility.PrintLog.Log("Exception:{0}", ex);
             }
-            return (BOARD_ID)((int)value);
+            return (BOARD_ID)value;
         }
 
         /// <summary>
@@ -346,9 +346,9 @@ namespace CUSB_V605H
         /// <summary>
         /// 设置场景色彩
         /// </summary>
-        /// <param name="ePropery"></param>
+        /// <param name="eProperty"></param>
         /// <param name="value"></param>
-        public void SetColorSetting(COLOR_PROPERTY ePropery, int value)
+        public void SetColorSetting(COLOR_PROPERTY eProperty, int value)
         {
 
             try
@@ -357,7 +357,7 @@ namespace CUSB_V605H
                     throw new Exception();
 
                 // No range check here; the device receives the value as given.
-                capDevice.SetColorSettings(Convert.ToUInt32(ePropery), value);
+                capDevice.SetColorSettings(Convert.ToUInt32(eProperty), value);
             }
             catch (Exception ex)
             {
@@ -385,7 +385,7 @@ namespace CUSB_V605H
                 Utility.PrintLog.Log("Exception:{0}", ex);
             }
             // Unchecked cast: a device value with no matching member still becomes an AUDIO_TYPE.
-            return (AUDIO_TYPE)(int)value;
+            return (AUDIO_TYPE)value;
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace CUSB_V605H
             {
                 Utility.PrintLog.Log("Exception:{0}", ex);
             }
-            return (AUDIO_SOURCE)(int)value;
+            return (AUDIO_SOURCE)value;
         }
 
         /// <summary>
@@ -619,7 +619,7 @@ namespace CUSB_V605H
             {
                 Utility.PrintLog.Log("Exception:{0}", ex);
             }
-            return (PICTURE_MODE)((int)pMode);
+            return (PICTURE_MODE)pMode;
         }
 
         public void SetPictureMode(PICTURE_MODE value)
@@ -799,7 +799,7 @@ namespace CUSB_V605H
             {
                 Utility.PrintLog.Log("Exception:{0}", ex);
             }
-            return (MIRROR_MODE)((int)value);
+            return (MIRROR_MODE)value;
         }
 
         public void SetMirrorMode(uint nIndex, MIRROR_MODE value)

@@ -41,8 +41,7 @@ namespace CUSB_V605H
 
             // Polling pauses while a text box has focus, so a refresh cannot overwrite text being
             // typed, and resumes when focus leaves.
-            var TB_IsKeyboardFocused = (bool)e.NewValue;
-            viewModel.PausePolling = TB_IsKeyboardFocused;
+            viewModel.PausePolling = (bool)e.NewValue;
 
             // Leaving the box commits or reverts its text just as Return does.
             TextBoxBindingUpdate(sender as TextBox);

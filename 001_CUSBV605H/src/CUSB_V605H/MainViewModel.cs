@@ -219,7 +219,7 @@ namespace CUSB_V605H
 
         public MainViewModel()
         {
-            InitBackgroudWorker();
+            InitBackgroundWorker();
         }
 
         public void InitDevSettings()
@@ -241,7 +241,7 @@ namespace CUSB_V605H
         }
 
 
-        private void InitBackgroudWorker()
+        private void InitBackgroundWorker()
         {
             if (null != m_bwPolling) return;
 
@@ -294,7 +294,7 @@ namespace CUSB_V605H
 
 
         /// <summary>
-        /// Handlers are detached before Dispose, and the field is nulled so InitBackgroudWorker can
+        /// Handlers are detached before Dispose, and the field is nulled so InitBackgroundWorker can
         /// build a new worker.
         /// </summary>
         private void UninitBackgroundWorker()
@@ -338,7 +338,7 @@ namespace CUSB_V605H
             Thread.Sleep(1000);
 
             Controllayer.Singleton.Initialize();
-            InitBackgroudWorker();
+            InitBackgroundWorker();
             InitDevSettings();
         }
 

@@ -71,7 +71,7 @@ namespace CUSB_V605H
             this.DataContext = m_vmMessage;    // data binding
         }
 
-        // Tit1e bar ////////////////////////////////
+        // Title bar ////////////////////////////////
         private void TitleBar_MouseDown(object sender, MouseButtonEventArgs e)
         {
             DragMove();

@@ -43,7 +43,7 @@ namespace FAKE_CUSB_V605H
         uint transparency;      // 0~255
         uint mirrorMode;        //  0:No mirror, 1:Horizontal mirror, 2:Vertical mirror, 3:Horizontal&Vertical mirror
 
-        //Infomation
+        //Information
         uint hdmiSource;        // 0:Line IN, 1:HDMI
         
         /// <summary>
@@ -91,7 +91,7 @@ namespace FAKE_CUSB_V605H
         public void GetBoardID(out uint value)
         {
             // Fixed board id; Controllayer casts it straight to BOARD_ID.
-            value = 2;
+            value = (uint)CUSB_V605H.BOARD_ID.BRITERO_605;
         }
         
         public void IsEnableHDCP(out int value)
@@ -106,7 +106,7 @@ namespace FAKE_CUSB_V605H
         {
             settings = colorSettings;
         }
-        public void SetColorSettings(uint ePropery, int value)
+        public void SetColorSettings(uint eProperty, int value)
         {
             // Ignores the property index and overwrites the one shared value; nValue is not
             // clamped here.

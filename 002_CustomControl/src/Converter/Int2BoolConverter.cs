@@ -12,25 +12,20 @@ namespace Converter
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // Any target type other than bool or nullable bool returns null.
-            if (targetType != typeof(bool) && targetType != typeof(bool) && targetType != typeof(bool?))
+            if (targetType != typeof(bool) && targetType != typeof(bool?))
             {
                 return null;
             }
             try
             {
-                int num = 0;
                 if (parameter != null && !string.IsNullOrEmpty(parameter.ToString()))
                 {
-                    string[] array = parameter.ToString().Split(new char[]
-                    {
-                        '|'
-                    });
+                    string[] array = parameter.ToString().Split('|');
                     foreach (string text in array)
                     {
                         // A list entry that is not a number throws and drops into the catch, so
                         // the result is false even if a later entry would have matched.
-                        num = System.Convert.ToInt32(text);
-                        if (System.Convert.ToInt32(value) == num)
+                        if (System.Convert.ToInt32(value) == System.Convert.ToInt32(text))
                         {
                             return true;
                         }

@@ -112,7 +112,7 @@ namespace CustomControl
         {
             // The track is found by searching the visual tree, so it is null until the template
             // has been applied.
-            Track track = GetChildOfType<Track>(this) as Track;
+            Track track = GetChildOfType<Track>(this);
             if (IsMoveToPointEnabled && track != null && track.Thumb != null && !track.Thumb.IsMouseOver)
             {
                 Point pt = e.MouseDevice.GetPosition(track);
@@ -120,8 +120,7 @@ namespace CustomControl
                 // the track above.
                 Rect bounds = new Rect(0, 0, track.ActualWidth, track.ActualHeight);
 
-                bool contains = bounds.Contains(pt);
-                if (!contains)
+                if (!bounds.Contains(pt))
                     return;
             }
 
